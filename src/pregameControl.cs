@@ -22,7 +22,7 @@ public class pregameControl : MonoBehaviour
     {
         if(Input.anyKeyDown) {
             
-            // Each key press advances one step; the fifth press leaves for level1.
+            // Each key press advances one step; the fourth press leaves for level1.
             passo++;
             
             switch (passo) {
