@@ -70,10 +70,9 @@ public class Program
         }
 
         // Each zone reaches 1.5 units around itself.
-        var player = GameObject.Find("player");
+        var collider = GameObject.Find("player")?.GetComponent<Collider2D>();
         foreach (var zone in zones) {
-            var collider = player.GetComponent<Collider2D>();
-            bool near = Vector2.Distance(zone.transform.position, player.transform.position) < 1.5f;
+            bool near = Vector2.Distance(zone.transform.position, collider.transform.position) < 1.5f;
             bool was = near ? !inside.Add(zone) : inside.Remove(zone);
             if (near || was) {
                 zone.SendMessage(!was ? "OnTriggerEnter2D" : near ? "OnTriggerStay2D" : "OnTriggerExit2D", collider);
