@@ -28,6 +28,7 @@ public class Program
         objects.ForEach(GameObject.Destroy);
         objects.Clear();
         zones = new GameObject[0];
+        inside.Clear();
         scene = name;
         SceneManager.requested = null;
 
